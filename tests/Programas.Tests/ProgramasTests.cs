@@ -33,8 +33,6 @@ namespace Programas.Tests
             return salida;
         }
 
-        private static double Numero(string texto) => double.Parse(texto, CultureInfo.InvariantCulture);
-
         [Fact]
         public void CrearAgendaTfnos_EscribeNombreYTelefonoDeCadaRegistro()
         {
@@ -205,12 +203,13 @@ namespace Programas.Tests
             string[] filas = Run("MatrizMulti", "", Directory.CreateTempSubdirectory().FullName).Split('\n');
 
             double[] valores = filas.Take(5)
-                .SelectMany(fila => fila.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Select(Numero).ToArray();
+                .SelectMany(fila => fila.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                .Select(valor => double.Parse(valor, CultureInfo.InvariantCulture)).ToArray();
             Assert.All(filas.Take(5), fila => Assert.Equal(70, fila.Length));
             Assert.Equal(50, valores.Length);
             Assert.All(valores, valor => Assert.InRange(valor, 0, 100));
             Assert.StartsWith("Valor máximo: ", filas[5]);
-            Assert.Equal(valores.Max(), Numero(filas[5].Substring("Valor máximo: ".Length)));
+            Assert.Equal(valores.Max(), double.Parse(filas[5].Substring("Valor máximo: ".Length), CultureInfo.InvariantCulture));
         }
 
         [Fact]
@@ -244,12 +243,12 @@ namespace Programas.Tests
             {
                 Assert.StartsWith((i == 0 ? "Temperaturas del mes: " : "") + $"Día {i + 1,2}: ", fila);
                 Assert.EndsWith(" grados", fila);
-                return Numero(fila.Split(':').Last().Replace(" grados", ""));
+                return double.Parse(fila.Split(':').Last().Replace(" grados", ""), CultureInfo.InvariantCulture);
             }).ToArray();
             Assert.StartsWith("T. Min: ", filas[28]);
-            Assert.Equal(dias.Min(), Numero(filas[28].Substring("T. Min: ".Length)));
+            Assert.Equal(dias.Min(), double.Parse(filas[28].Substring("T. Min: ".Length), CultureInfo.InvariantCulture));
             Assert.StartsWith("T. Máx: ", filas[29]);
-            Assert.Equal(dias.Max(), Numero(filas[29].Substring("T. Máx: ".Length)));
+            Assert.Equal(dias.Max(), double.Parse(filas[29].Substring("T. Máx: ".Length), CultureInfo.InvariantCulture));
         }
 
         [Fact]
