@@ -48,16 +48,18 @@ namespace Programas.Tests
         }
 
         [Fact]
-        public void CrearAgendaTfnos_TelefonoNoNumericoGuardaElDelRegistroAnterior()
+        public void CrearAgendaTfnos_TelefonoNoValidoVuelveAPreguntar()
         {
             string carpeta = Directory.CreateTempSubdirectory().FullName;
-            Run("CrearAgendaTfnos", "agenda.dat\nAna\n912345678\ns\nLuis\nabc\nn\n", carpeta);
+            string salida = Run("CrearAgendaTfnos", "agenda.dat\nAna\n912345678\ns\nLuis\nabc\n99999999999\n600111222\nn\n", carpeta);
 
+            Assert.Contains("nombre:    teléfono:  teléfono:  teléfono:  ¿desea", salida);
             using var lector = new BinaryReader(File.OpenRead(Path.Combine(carpeta, "agenda.dat")));
             lector.ReadString();
             lector.ReadInt32();
             Assert.Equal("Luis", lector.ReadString());
-            Assert.Equal(912345678, lector.ReadInt32());
+            Assert.Equal(600111222, lector.ReadInt32());
+            Assert.Equal(lector.BaseStream.Length, lector.BaseStream.Position);
         }
 
         [Fact]
@@ -261,8 +263,8 @@ namespace Programas.Tests
                 + "Introducir los valores de la matriz.\n",
                 Run("MatrizUnidimensional", "0\nx\n1\n5\n", carpeta));
             Assert.StartsWith(
-                "Temperaturas del mes: Temperaturas del mes: Temperaturas del mes: Día  1: ",
-                Run("Temperaturas", "13\nfeb\n2\n", carpeta));
+                "Temperaturas del mes: Temperaturas del mes: Temperaturas del mes: Temperaturas del mes: Día  1: ",
+                Run("Temperaturas", "13\nfeb\n99999999999\n2\n", carpeta));
         }
     }
 }

@@ -33,9 +33,8 @@ namespace CrearAgendaTfnos
             // Entrada de datos del registro
             // -----------------------------
             Console.Write("nombre:    "); nombre  = Console.ReadLine();
-            // The return value is ignored, so on bad input numero keeps the previous record's
-            // number (0 for the first record).
-            Console.Write("teléfono:  "); LeerDato.Leer.DatoInt(ref numero);
+            // Asks again until the line is a whole number within int range.
+            do {Console.Write("teléfono:  ");} while (!LeerDato.Leer.DatoInt(ref numero));
             
             // Escribe el registro al fichero
             // ------------------------------

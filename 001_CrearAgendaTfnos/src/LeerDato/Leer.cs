@@ -4,8 +4,8 @@ namespace LeerDato
    public class Leer
    {
       /// <summary>
-      /// Returns false and leaves dato unchanged when the line is not an integer; Parse also throws
-      /// OverflowException for out-of-range values, which is not caught here.
+      /// Returns false and leaves dato unchanged when the line is not an integer or is outside
+      /// int range.
       /// </summary>
       public static bool DatoInt(ref int dato)
       {
@@ -16,6 +16,7 @@ namespace LeerDato
            return(true);                 // Se ha podido transformar correctamente a entero.
           }
         catch (FormatException) {return(false);} // No se ha podido transformar a entero.
+        catch (OverflowException) {return(false);}
        }
       /// <summary>
       /// Same contract as DatoInt: false on bad format, dato keeps its previous value.

@@ -8,8 +8,8 @@ namespace LeerDato;
 /// </summary>
 public class Leer {
     /// <summary>
-    /// On a FormatException, dato keeps its previous value and false is returned. Null (end of
-    /// input) or overflow throws instead.
+    /// On a FormatException or OverflowException, dato keeps its previous value and false is
+    /// returned. Null (end of input) throws instead.
     /// </summary>
     public static bool DatoInt(ref int dato) {
         string d = null;
@@ -19,6 +19,8 @@ public class Leer {
             dato = Int32.Parse(d);
             return true;
         } catch (FormatException) {
+            return false;
+        } catch (OverflowException) {
             return false;
         }
     } // Leer_Dato_Int
