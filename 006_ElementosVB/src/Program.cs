@@ -18,15 +18,15 @@ namespace ElementosVB
             // "Hola amigos".
             nombre = edad + apellidos;
             nombre = mensaje + apellidos;
-            int numéro;
+            int número;
             int dividendo;
             int divisor;
             dividendo = 20;
             divisor = 15;
-            // Integer division binds tighter than subtraction: 15 / 2 truncates to 7, so numéro is
+            // Integer division binds tighter than subtraction: 15 / 2 truncates to 7, so número is
             // 20 - 7 = 13, not 2.5.
-            numéro = checked(dividendo - divisor / 2);
-            Console.WriteLine("{0} {1} {2}", numéro, dividendo, divisor);
+            número = checked(dividendo - divisor / 2);
+            Console.WriteLine("{0} {1} {2}", número, dividendo, divisor);
             Console.Write("Pulse una tecla para continuar . . . ");
             // Passing true keeps the pressed key from being echoed.
             Console.ReadKey(true);
