@@ -1,7 +1,5 @@
 using System;
 
-#pragma warning disable SA1649, RCS1186
-
 namespace LeerUnaCadena
 {
     internal class Program
